@@ -91,9 +91,9 @@ private void position(Control c) {
 	m_position += c.Height + 10;
 }
 
-private Label make_label(string m_name) {
+private Label make_label(string name) {
 	Label l = new Label();
-	l.Text = strings.GetString(m_name);
+	l.Text = strings.GetString(name);
 	l.AutoSize = true;
 	position(l);
 	return l;

@@ -42,8 +42,7 @@ public bool hasChanged() {
 }
 
 public bool hasColorSupportChanged() {
-
-	return !(m_color == color_support_combo.SelectedIndex);
+	return m_color != color_support_combo.SelectedIndex;
 }
 
 public bool hasTypeChanged() {

@@ -148,8 +148,8 @@ public class ColorSupportDisplayMaker {
 	private ResourceManager strings = new ResourceManager("strings", Assembly.GetExecutingAssembly());
 	public string make(object auto, object manual) {
 		// Missing or database-null flags show the literal "*".
-		if(auto == null || auto == System.Convert.DBNull ||
-		   manual == null || manual == System.Convert.DBNull) return "*";
+		if(auto == null || auto == Convert.DBNull ||
+		   manual == null || manual == Convert.DBNull) return "*";
 		// Automatic wins: auto 1 with manual 1 still gives "*". Auto 0 with manual 1 gives the
 		// localized yes text, and any other manual value gives no.
 		if(Convert.ToInt32(auto) == 1) return "*";
